@@ -757,6 +757,9 @@ namespace S_C
         public mainFrm()
         {
             InitializeComponent();
+            //Mono registers a menu shortcut only when it is set after the layout resumes
+            helpToolStripMenuItem.ShortcutKeys = Keys.None;
+            helpToolStripMenuItem.ShortcutKeys = Keys.F1;
         }
 
         private void mainFrm_Load(object sender, EventArgs e)
