@@ -872,7 +872,7 @@ namespace S_C
                                                     clrToolStripMenuItem.ForeColor = Color.Red;
                                                     //*******************************************Call for Soil Classification*************************************
                                                     //SI/Clay
-                                                    if (p200 > 50 && p200 < 100)
+                                                    if (p200 >= 50 && p200 <= 100)
                                                     {
                                                         if (ll <= 50)
                                                         {

@@ -78,6 +78,8 @@ namespace S_C.Tests
         {
             StringAssert.EndsWith("= CL", Classify("60", "90", "", "", "40", "20"));
             Assert.AreEqual("5e-08", Text("lblK"));
+            StringAssert.EndsWith("= CL", Classify("50", "90", "", "", "40", "20"));
+            StringAssert.EndsWith("= CH", Classify("100", "100", "", "", "60", "40"));
             StringAssert.EndsWith("= GW", Classify("3", "30", "5", "2", "", ""));
             StringAssert.EndsWith("= SM", Classify("20", "80", "", "", "30", "5"));
             StringAssert.EndsWith("= SW-SM", Classify("8", "70", "7", "2", "30", "3"));
