@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -775,7 +776,7 @@ namespace S_C
         private void btnRes_Click(object sender, EventArgs e)
         {
             double p200;
-            bool bln200 = double.TryParse(txt200.Text, out p200);
+            bool bln200 = double.TryParse(txt200.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out p200);
 
             if (!bln200)
             {
@@ -795,7 +796,7 @@ namespace S_C
                 else
                 {
                     double p4;
-                    bool bln4 = double.TryParse(txt4.Text, out p4);
+                    bool bln4 = double.TryParse(txt4.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out p4);
                     if (!bln4)
                     {
                         MessageBox.Show("درصد عبوری از الک نمره4 را تعریف کنید", "خطا", MessageBoxButtons.OK);
@@ -814,7 +815,7 @@ namespace S_C
                         else
                         {
                             double cu;
-                            bool blcu = double.TryParse(txtCu.Text, out cu);
+                            bool blcu = double.TryParse(txtCu.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out cu);
                             if (!blcu && p200 < 12)
                             {
                                 MessageBox.Show("ضریب یکنواختی خاک را تعریف کنید", "خطا", MessageBoxButtons.OK);
@@ -824,7 +825,7 @@ namespace S_C
                             else
                             {
                                 double cc;
-                                bool blcc = double.TryParse(txtCc.Text, out cc);
+                                bool blcc = double.TryParse(txtCc.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out cc);
                                 if (!blcc && p200 < 12 )
                                 {
                                     MessageBox.Show("ضریب دانه بندی خاک را تعریف کنید", "خطا", MessageBoxButtons.OK);
@@ -834,7 +835,7 @@ namespace S_C
                                 else
                                 {
                                     double ll;
-                                    bool blll = double.TryParse(txtLl.Text, out ll);
+                                    bool blll = double.TryParse(txtLl.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out ll);
                                     if (!blll && p200 > 5)
                                     {
                                         MessageBox.Show("حد روانی خاک را تعریف کنید", "خطا", MessageBoxButtons.OK);
@@ -852,7 +853,7 @@ namespace S_C
                                         }
                                         else
                                         {
-                                            bool blpi = double.TryParse(txtPi.Text, out pi);
+                                            bool blpi = double.TryParse(txtPi.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out pi);
                                             if (!blpi && p200 > 5)
                                             {
                                                 MessageBox.Show("نشانه خمیری خاک را تعریف کنید", "خطا", MessageBoxButtons.OK);
@@ -1150,7 +1151,7 @@ namespace S_C
                                                                             }
                                                                             else
                                                                             {
-                                                                                if (pi > 7 && pi >= (0.73 * (ll - 20)))
+                                                                                if (pi >= 4 && pi >= (0.73 * (ll - 20)))
                                                                                 {
                                                                                     lblRes.Text = String.Format(" شن خوب دانه بندی شده رس دار = GW-GC ");
                                                                                     lblDry.Text = String.Format("*");
@@ -1198,7 +1199,7 @@ namespace S_C
                                                                             }
                                                                             else
                                                                             {
-                                                                                if (pi > 7 && pi >= (0.73 * (ll - 20)))
+                                                                                if (pi >= 4 && pi >= (0.73 * (ll - 20)))
                                                                                 {
                                                                                     lblRes.Text = String.Format(" شن بد دانه بندی شده رس دار = GP-GC ");
                                                                                     lblDry.Text = String.Format("*");
@@ -1375,7 +1376,7 @@ namespace S_C
                                                                             }
                                                                             else
                                                                             {
-                                                                                if (pi > 7 && pi >= (0.73 * (ll - 20)))
+                                                                                if (pi >= 4 && pi >= (0.73 * (ll - 20)))
                                                                                 {
                                                                                     lblRes.Text = String.Format(" ماسه خوب دانه بندی شده رس دار = SW-SC ");
                                                                                     lblDry.Text = String.Format("*");
@@ -1423,7 +1424,7 @@ namespace S_C
                                                                             }
                                                                             else
                                                                             {
-                                                                                if (pi > 7 && pi >= (0.73 * (ll - 20)))
+                                                                                if (pi >= 4 && pi >= (0.73 * (ll - 20)))
                                                                                 {
                                                                                     lblRes.Text = String.Format(" ماسه بد دانه بندی شده رس دار = SP-SC ");
                                                                                     lblDry.Text = String.Format("*");
@@ -1468,9 +1469,9 @@ namespace S_C
         private void txt200_TextChanged(object sender, EventArgs e)
         {
             double p200;
-            bool bln200 = double.TryParse(txt200.Text, out p200);
+            bool bln200 = double.TryParse(txt200.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out p200);
             double p4;
-            bool bln4 = double.TryParse(txt4.Text, out p4);
+            bool bln4 = double.TryParse(txt4.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out p4);
 
             if (bln200 && bln4)
             {
@@ -1497,9 +1498,9 @@ namespace S_C
         private void txt4_TextChanged(object sender, EventArgs e)
         {
             double p200;
-            bool bln200 = double.TryParse(txt200.Text, out p200);
+            bool bln200 = double.TryParse(txt200.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out p200);
             double p4;
-            bool bln4 = double.TryParse(txt4.Text, out p4);
+            bool bln4 = double.TryParse(txt4.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out p4);
 
             if (bln200 && bln4)
             {

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Reflection;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -83,6 +84,26 @@ namespace S_C.Tests
             StringAssert.EndsWith("= GW", Classify("3", "30", "5", "2", "", ""));
             StringAssert.EndsWith("= SM", Classify("20", "80", "", "", "30", "5"));
             StringAssert.EndsWith("= SW-SM", Classify("8", "70", "7", "2", "30", "3"));
+            StringAssert.EndsWith("= GW-GC", Classify("8", "30", "5", "2", "25", "6"));
+            StringAssert.EndsWith("= GP-GC", Classify("8", "30", "2", "2", "25", "6"));
+            StringAssert.EndsWith("= SW-SC", Classify("8", "70", "7", "2", "25", "6"));
+            StringAssert.EndsWith("= SP-SC", Classify("8", "70", "2", "2", "25", "6"));
+        }
+
+        [Test]
+        public void DecimalsReadWithADotInEveryCulture()
+        {
+            CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                StringAssert.EndsWith("= GW", Classify("4.5", "30", "5", "2", "", ""));
+                Assert.IsTrue(Find<TextBox>("txtCu").Visible);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Test]
